@@ -29,7 +29,6 @@ namespace Sage.Data.CRE.GeneralLedger
     public string Command(string commandName)
     {
       string returnStatement = @"";
-      string defaultAssembly = PathRegistrar.ResolveUrl(_defaultAssembly);
       string command = commandName;
 
       switch (command)
