@@ -29,9 +29,8 @@ namespace Sage.Data.CRE.GeneralLedger
     public string Command(string commandName)
     {
       string returnStatement = @"";
-      string command = commandName;
 
-      switch (command)
+      switch (commandName)
       {
         case "GetPrefixSectionCount":
           // For example, this yields "call <resolved
